@@ -838,5 +838,74 @@ namespace MTActiveScaleLib
 			GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
+
+		/// <summary>
+		/// The events of IMTActiveWeightEvents_Event, each served by its add_ and remove_ method.
+		/// </summary>
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnActivateEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnActivate
+		{
+			add { add_OnActivate(value); }
+			remove { remove_OnActivate(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnClickEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnClick
+		{
+			add { add_OnClick(value); }
+			remove { remove_OnClick(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnCreateEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnCreate
+		{
+			add { add_OnCreate(value); }
+			remove { remove_OnCreate(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnDblClickEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnDblClick
+		{
+			add { add_OnDblClick(value); }
+			remove { remove_OnDblClick(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnDestroyEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnDestroy
+		{
+			add { add_OnDestroy(value); }
+			remove { remove_OnDestroy(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnDeactivateEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnDeactivate
+		{
+			add { add_OnDeactivate(value); }
+			remove { remove_OnDeactivate(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnKeyPressEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnKeyPress
+		{
+			add { add_OnKeyPress(value); }
+			remove { remove_OnKeyPress(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnPaintEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnPaint
+		{
+			add { add_OnPaint(value); }
+			remove { remove_OnPaint(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_NewWeightEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.NewWeight
+		{
+			add { add_NewWeight(value); }
+			remove { remove_NewWeight(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_NewTareWeightEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.NewTareWeight
+		{
+			add { add_NewTareWeight(value); }
+			remove { remove_NewTareWeight(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_StatusChangeEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.StatusChange
+		{
+			add { add_StatusChange(value); }
+			remove { remove_StatusChange(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_ScaleEngineServerNotAvailableEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.ScaleEngineServerNotAvailable
+		{
+			add { add_ScaleEngineServerNotAvailable(value); }
+			remove { remove_ScaleEngineServerNotAvailable(value); }
+		}
+		event MTActiveScaleLib.IMTActiveWeightEvents_OnMessageEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnMessage
+		{
+			add { add_OnMessage(value); }
+			remove { remove_OnMessage(value); }
+		}
 	}
 }

@@ -121,6 +121,15 @@ namespace MTActiveScaleLib
     }
 
     /// <summary>
+    /// Coclass interface of the control: IMTActiveWeight, its default interface, with the .NET
+    /// events of its source interface, so that a caller writes new MTActiveWeight().
+    /// </summary>
+    [ComImport, Guid("5FE3E1A7-2D08-4E24-90DC-F24914537041"), CoClass(typeof(MTActiveWeightClass))]
+    public interface MTActiveWeight : IMTActiveWeight, IMTActiveWeightEvents_Event
+    {
+    }
+
+    /// <summary>
     /// Pure dispatch event interface: the control raises these by DispId through IDispatch, so
     /// handler signatures and ids must match what the control sends.
     /// </summary>
@@ -225,6 +234,28 @@ namespace MTActiveScaleLib
     public delegate void IMTActiveWeightEvents_StatusChangeEventHandler();
 
     /// <summary>
+    /// .NET event interface of IMTActiveWeightEvents; the runtime serves these events on a control
+    /// through the provider that ComEventInterface names.
+    /// </summary>
+    [ComEventInterface(typeof(IMTActiveWeightEvents), typeof(IMTActiveWeightEvents_EventProvider)), ComVisible(false)]
+    public interface IMTActiveWeightEvents_Event
+    {
+        event IMTActiveWeightEvents_OnActivateEventHandler OnActivate;
+        event IMTActiveWeightEvents_OnClickEventHandler OnClick;
+        event IMTActiveWeightEvents_OnCreateEventHandler OnCreate;
+        event IMTActiveWeightEvents_OnDblClickEventHandler OnDblClick;
+        event IMTActiveWeightEvents_OnDestroyEventHandler OnDestroy;
+        event IMTActiveWeightEvents_OnDeactivateEventHandler OnDeactivate;
+        event IMTActiveWeightEvents_OnKeyPressEventHandler OnKeyPress;
+        event IMTActiveWeightEvents_OnPaintEventHandler OnPaint;
+        event IMTActiveWeightEvents_NewWeightEventHandler NewWeight;
+        event IMTActiveWeightEvents_NewTareWeightEventHandler NewTareWeight;
+        event IMTActiveWeightEvents_StatusChangeEventHandler StatusChange;
+        event IMTActiveWeightEvents_ScaleEngineServerNotAvailableEventHandler ScaleEngineServerNotAvailable;
+        event IMTActiveWeightEvents_OnMessageEventHandler OnMessage;
+    }
+
+    /// <summary>
     /// Second dual interface on the control with application block and window functions, kept apart
     /// from IMTActiveWeight so its DispIds form a separate numbering.
     /// </summary>
@@ -246,6 +277,14 @@ namespace MTActiveScaleLib
         [DispId(7)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         bool WriteESPInterface([In] short InterfaceID, [In, MarshalAs(UnmanagedType.BStr)] string Information);
+    }
+
+    /// <summary>
+    /// Holds the one member of the control that no other interface declares.
+    /// </summary>
+    public interface IMTActivWeightEventsExt
+    {
+        void NewDataESPInterface(out short InterfaceID, [MarshalAs(UnmanagedType.BStr)] out string Information);
     }
 
     /// <summary>

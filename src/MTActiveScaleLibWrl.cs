@@ -302,5 +302,18 @@ namespace MTActiveScaleLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void NewDataESPInterface(out short InterfaceID, [MarshalAs(UnmanagedType.BStr)] out string Information);
+        public virtual extern event IMTActiveWeightEvents_OnActivateEventHandler OnActivate;
+        public virtual extern event IMTActiveWeightEvents_OnClickEventHandler OnClick;
+        public virtual extern event IMTActiveWeightEvents_OnCreateEventHandler OnCreate;
+        public virtual extern event IMTActiveWeightEvents_OnDblClickEventHandler OnDblClick;
+        public virtual extern event IMTActiveWeightEvents_OnDestroyEventHandler OnDestroy;
+        public virtual extern event IMTActiveWeightEvents_OnDeactivateEventHandler OnDeactivate;
+        public virtual extern event IMTActiveWeightEvents_OnKeyPressEventHandler OnKeyPress;
+        public virtual extern event IMTActiveWeightEvents_OnPaintEventHandler OnPaint;
+        public virtual extern event IMTActiveWeightEvents_NewWeightEventHandler NewWeight;
+        public virtual extern event IMTActiveWeightEvents_NewTareWeightEventHandler NewTareWeight;
+        public virtual extern event IMTActiveWeightEvents_StatusChangeEventHandler StatusChange;
+        public virtual extern event IMTActiveWeightEvents_ScaleEngineServerNotAvailableEventHandler ScaleEngineServerNotAvailable;
+        public virtual extern event IMTActiveWeightEvents_OnMessageEventHandler OnMessage;
     }
 }
