@@ -840,6 +840,34 @@ namespace MTActiveScaleLib
 		}
 
 		/// <summary>
+		/// Releases every connection when the control is released: each listed helper is
+		/// unadvised and the connection point is released. Nothing may escape, since this also
+		/// runs on the finalizer thread.
+		/// </summary>
+		~IMTActiveWeightEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (null != m_ConnectionPoint)
+				{
+					foreach (MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper in m_aEventSinkHelpers)
+					{
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
+		/// <summary>
 		/// The events of IMTActiveWeightEvents_Event, each served by its add_ and remove_ method.
 		/// </summary>
 		event MTActiveScaleLib.IMTActiveWeightEvents_OnActivateEventHandler MTActiveScaleLib.IMTActiveWeightEvents_Event.OnActivate

@@ -116,5 +116,18 @@ namespace MTActiveScaleLib.Tests
             Assert.Contains(((int) MTMessageType.MessageType_Error, (int) MTMessageSource.MTGetWeight, 9, "no answer"), messages);
         }
 
+        [Fact]
+        public void DisposingTheControlUnadvisesEveryHandler()
+        {
+            MTActiveWeightStandIn control = new MTActiveWeightStandIn();
+            int runs = 0;
+            control.NewWeight += () => runs++;
+            control.OnClick += () => runs++;
+
+            control.Dispose();
+            control.Fire(sink => sink.NewWeight());
+            control.Fire(sink => sink.OnClick());
+            Assert.Equal(0, runs);
+        }
     }
 }
