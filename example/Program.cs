@@ -16,13 +16,13 @@ namespace MTActiveScaleLib.Example
             MTActiveWeight scale = control;
             scale.NewWeight += () =>
             {
-                scale.GetWeight(out short status, out bool highresStable, out double gross, out double net, out double tare, out double highres, out byte precision, out byte unit);
+                scale.GetWeight(out short status, out _, out double gross, out double net, out double tare, out _, out byte precision, out byte unit);
                 string format = "F" + precision;
                 Console.WriteLine("gross {0} net {1} tare {2} unit {3} status {4}", gross.ToString(format, CultureInfo.InvariantCulture), net.ToString(format, CultureInfo.InvariantCulture), tare.ToString(format, CultureInfo.InvariantCulture), (UnitCodes) unit, (ScaleStatus) status);
             };
             scale.NewTareWeight += () =>
             {
-                scale.GetWeight(out short status, out bool highresStable, out double gross, out double net, out double tare, out double highres, out byte precision, out byte unit);
+                scale.GetWeight(out _, out _, out _, out _, out double tare, out _, out byte precision, out byte unit);
                 Console.WriteLine("tare {0} {1}", tare.ToString("F" + precision, CultureInfo.InvariantCulture), (UnitCodes) unit);
             };
             for (int i = 0; i < args.Length; i++)
@@ -30,7 +30,7 @@ namespace MTActiveScaleLib.Example
                 control.PlaceLoad(double.Parse(args[i], CultureInfo.InvariantCulture));
                 if (i == 0)
                 {
-                    scale.Tare(out short tareStatus);
+                    scale.Tare(out _);
                 }
             }
             control.Dispose();

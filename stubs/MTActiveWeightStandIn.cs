@@ -21,6 +21,8 @@ namespace MTActiveScaleLib.Stubs
         private double zeroPoint;
         private double tare;
 
+        private double Gross => load - zeroPoint;
+
         /// <summary>
         /// Places a load in kg on the scale and fires NewWeight.
         /// </summary>
@@ -123,7 +125,7 @@ namespace MTActiveScaleLib.Stubs
         {
             ScaleStatus = (short) MTActiveScaleLib.ScaleStatus.STABLE;
             HighresStable = false;
-            GrossWeight = load - zeroPoint;
+            GrossWeight = Gross;
             TareWeight = tare;
             NetWeight = GrossWeight - tare;
             HighresWeight = 0;
@@ -141,7 +143,7 @@ namespace MTActiveScaleLib.Stubs
 
         public bool Tare(out short ScaleStatus)
         {
-            tare = load - zeroPoint;
+            tare = Gross;
             ScaleStatus = (short) MTActiveScaleLib.ScaleStatus.MANUALTARE_OK;
             Fire(sink => sink.NewTareWeight());
             return true;
