@@ -19,7 +19,7 @@ namespace MTActiveScaleLib
         /// </summary>
         [DispId(-512)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        [TypeLibFunc((short) 0x40)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: ComAliasName("stdole.IFontDisp")]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
         stdole.IFontDisp get_Font();
@@ -28,10 +28,10 @@ namespace MTActiveScaleLib
         /// by-reference put by invocation kind, so all three must keep the same id.
         /// </summary>
         [DispId(-512)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40), SpecialName]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden), SpecialName]
         void let_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] stdole.IFontDisp Value);
         [DispId(-512)]
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName, TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName, TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void set_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-552)]
         void AboutBox();

@@ -136,10 +136,10 @@ namespace MTActiveScaleLib
         GET_PARALLEL_OUT_OK = 40,
         GET_PARALLEL_OUT_FAULT = 0x29,
         /// <summary>
-        /// TypeLibVar flag 0x40 marks this member hidden in the type library. It stays usable from
+        /// TypeLibVarFlags.FHidden marks this member hidden in the type library. It stays usable from
         /// .NET.
         /// </summary>
-        [TypeLibVar((short) 0x40)]
+        [TypeLibVar(TypeLibVarFlags.FHidden)]
         HIGHRES_STABLE = 0x2a
     }
 
@@ -195,14 +195,14 @@ namespace MTActiveScaleLib
         /// <summary>
         /// DispId -512 is the standard font property id. get_Font, let_Font and set_Font all share
         /// it: let passes the font by value as a property put, and set passes it by reference as a
-        /// put-by-reference. TypeLibFunc flag 0x40 hides them from the type library.
+        /// put-by-reference. TypeLibFuncFlags.FHidden hides them from the type library.
         /// </summary>
-        [DispId(-512), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc((short) 0x40)]
+        [DispId(-512), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")]
         public virtual extern stdole.IFontDisp get_Font();
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-512), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-512), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void let_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] stdole.IFontDisp Value);
-        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-512), TypeLibFunc((short) 0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(-512), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         public virtual extern void set_Font([In, MarshalAs(UnmanagedType.Interface), ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
         /// <summary>
         /// DispId -552 is the standard id for an ActiveX control's About box.
