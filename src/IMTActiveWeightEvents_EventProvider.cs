@@ -24,12 +24,10 @@ namespace MTActiveScaleLib
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
 			// IID handed to FindConnectionPoint. The sink helper later passed to Advise must
 			// implement this interface, or Advise fails.
-			System.Guid tempInterfaceIID = new System.Guid(new byte [] {(byte) 179,(byte) 50,(byte) 182,(byte) 198,(byte) 232,(byte) 143,(byte) 102,(byte) 75,(byte) 190,(byte) 236,(byte) 211,(byte) 59,(byte) 205,(byte) 85,(byte) 151,(byte) 250});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tempInterfaceIID, out tempConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) tempConnectionPoint;
+			System.Guid tempInterfaceIID = typeof(MTActiveScaleLib.IMTActiveWeightEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref tempInterfaceIID, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
