@@ -46,11 +46,9 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
 				// The cookie is kept on the helper because the matching remove needs it for
 				// Unadvise, which drops only this one connection.
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnActivateDelegate = deleg;
 				// A helper is listed only after Advise succeeded, so every listed helper holds a
 				// live cookie.
@@ -119,9 +117,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnClickDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -178,9 +174,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnCreateDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -237,9 +231,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnDblClickDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -296,9 +288,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnDestroyDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -355,9 +345,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnDeactivateDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -414,9 +402,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnKeyPressDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -473,9 +459,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnPaintDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -532,9 +516,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_NewWeightDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -591,9 +573,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_NewTareWeightDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -650,9 +630,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_StatusChangeDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -710,9 +688,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_ScaleEngineServerNotAvailableDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -769,9 +745,7 @@ namespace MTActiveScaleLib
 					Init();
 				}
 				MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper helper = new MTActiveScaleLib.IMTActiveWeightEvents_SinkHelper();
-				int cookie = 0;
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_OnMessageDelegate = deleg;
 				m_aEventSinkHelpers.Add(helper);
 			}
